@@ -63,7 +63,9 @@ namespace NandemoPiGa2
 
 			BinWav = new byte[0];
 			OutBinData = new byte[0];
+			OutBinDataCnt = new int[0];
 			OutBinDiv = new List<int>();
+			DatWav = new WavDataInfo[0];
 
 			BINtoWAVList = new List<byte>();
 			WAVtoBINList = new List<byte[]>();
@@ -89,7 +91,7 @@ namespace NandemoPiGa2
 			Application.DoEvents();
 
 			int ret = 0;
-			string wavfile_base = Path.GetDirectoryName(textBoxD88.Text) + "\\" + Path.GetFileNameWithoutExtension(textBoxD88.Text);
+			string wavfile_base = Path.GetDirectoryName(textBoxD88.Text) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(textBoxD88.Text);
 			string strOption = textBoxCustomDiv.Text;
 
 
