@@ -18,7 +18,7 @@ namespace NandemoPiGa2
 			StringBuilder sb = new StringBuilder();
 			for (int i = 0; i < data.Length; i += 16)
 			{
-				sb.Append(i.ToString("X6") + " :");
+				sb.Append(i.ToString("X4") + " :");
 				for (int j = i; j < i + 16 && j < data.Length; j++)
 				{
 					sb.Append(" " + data[j].ToString("X2"));
@@ -571,38 +571,43 @@ namespace NandemoPiGa2
 			{
 				return;
 			}
-			byte[] casMark = { 0x1F, 0xA6, 0xDE, 0xBA, 0xCC, 0x13, 0x7D, 0x74 };
-			List<byte> outBin = new List<byte>();
-			int from = 0, seq = 1;
 			try
 			{
-				foreach (int to in OutBinDiv.Concat(new int[] { OutBinData.Length }))
-				{
-					if (to <= from) { continue; }
-					byte[] part = NMonInfoCut(OutBinData.Skip(from).Take(to - from).ToArray(), true, checkBoxNMonCut.Checked);
-					from = to;
-					if (checkBoxMSXCas.Checked)
-					{
-						while (outBin.Count % 8 != 0) { outBin.Add(0); }
-						outBin.AddRange(casMark);
-					}
-					outBin.AddRange(part);
-					if (checkBoxBinDiv.Checked)
-					{
-						string name = Path.Combine(Path.GetDirectoryName(sfd.FileName), Path.GetFileNameWithoutExtension(sfd.FileName) + "_" + string.Format("{0:d2}", seq++) + Path.GetExtension(sfd.FileName));
-						File.WriteAllBytes(name, outBin.ToArray());
-						outBin.Clear();
-					}
-				}
-				if (!checkBoxBinDiv.Checked)
-				{
-					File.WriteAllBytes(sfd.FileName, outBin.ToArray());
-				}
+				WavBinWrite(sfd.FileName);
 				MessageBox.Show("ファイルの出力に成功しました", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			catch
 			{
 				MessageBox.Show("ファイルの出力に失敗しました", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		// 解析したバイナリーを出力オプションに従って書き出す
+		private void WavBinWrite(string fileName)
+		{
+			byte[] casMark = { 0x1F, 0xA6, 0xDE, 0xBA, 0xCC, 0x13, 0x7D, 0x74 };
+			List<byte> outBin = new List<byte>();
+			int from = 0, seq = 1;
+			foreach (int to in OutBinDiv.Concat(new int[] { OutBinData.Length }))
+			{
+				if (to <= from) { continue; }
+				byte[] part = NMonInfoCut(OutBinData.Skip(from).Take(to - from).ToArray(), true, checkBoxNMonCut.Checked);
+				from = to;
+				if (checkBoxMSXCas.Checked)
+				{
+					while (outBin.Count % 8 != 0) { outBin.Add(0); }
+					outBin.AddRange(casMark);
+				}
+				outBin.AddRange(part);
+				if (checkBoxBinDiv.Checked)
+				{
+					File.WriteAllBytes(Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName) + "_" + string.Format("{0:d2}", seq++) + Path.GetExtension(fileName)), outBin.ToArray());
+					outBin.Clear();
+				}
+			}
+			if (!checkBoxBinDiv.Checked)
+			{
+				File.WriteAllBytes(fileName, outBin.ToArray());
 			}
 		}
 	}
