@@ -82,7 +82,7 @@ namespace NandemoPiGa2.Tests
 		{
 			const string raw = "/tmp/nandemopiga2-sound.raw";
 			long size = -1;
-			while (!File.Exists(raw) || size != new FileInfo(raw).Length)
+			for (int wait = 0; wait < 100 && (!File.Exists(raw) || size != new FileInfo(raw).Length); wait++)
 			{
 				size = File.Exists(raw) ? new FileInfo(raw).Length : -1;
 				System.Threading.Thread.Sleep(300);
