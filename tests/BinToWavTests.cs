@@ -196,6 +196,21 @@ namespace NandemoPiGa2.Tests
 				d.Call("checkHeader", basic);
 				Assert.Equal(FormDriver.Basic("ABCDEF", 5).Length, basic[2]);
 				Assert.Equal("ABCDEF", d.Get<string>("CheckHeadString"));
+
+				// 途中で切れたイメージは最後までをそのブロックとする
+				var cut = new Dictionary<byte[], TapeFormat>
+				{
+					{ ascii.Take(40).ToArray(), TapeFormat.TFM_ASCII },
+					{ mon.Take(30).ToArray(), TapeFormat.TFM_MON },
+					{ new byte[] { 0x3A, 0x90, 0x00, 0x70, 0x3A, 0x20, 1, 2 }, TapeFormat.TFM_END },
+					{ new byte[] { 0x3A, 0x00 }, TapeFormat.TFM_END },
+				};
+				foreach (var c in cut)
+				{
+					object[] args = { c.Key, 0, 0, false };
+					Assert.Equal(c.Value, d.Call("checkHeader", args));
+					Assert.Equal(c.Key.Length, args[2]);
+				}
 			}
 		}
 

@@ -266,7 +266,7 @@ namespace NandemoPiGa2
                         {
                             endOfs += 8;
                         }
-                        for (int i = 0; i < 0x100; i++)
+                        for (int i = 0; i < 0x100 && endOfs + i < datafileBin.Length; i++)
                         {
                             if (datafileBin[endOfs + i] == 0x1A)
                             {
@@ -275,6 +275,7 @@ namespace NandemoPiGa2
                         }
                         endOfs += 0x100;
                     }
+                    endOfs = Math.Min(endOfs, datafileBin.Length);
                     return TapeFormat.TFM_ASCII;
                 }
                 else if (checkOfs < datafileBin.Length - 10 &&
@@ -331,23 +332,24 @@ namespace NandemoPiGa2
                         datafileBin[checkOfs + 10] == 0x30)
                     {
                         endOfs = checkOfs + 6;
-                        while (datafileBin[endOfs] == 0x0D && datafileBin[endOfs + 1] == 0x0A && datafileBin[endOfs + 2] == 0x3A)
+                        while (endOfs + 2 < datafileBin.Length && datafileBin[endOfs] == 0x0D && datafileBin[endOfs + 1] == 0x0A && datafileBin[endOfs + 2] == 0x3A)
                         {
                             bool eaChk = true;
                             int ieaa;
                             endOfs += 3;
                             for (ieaa = 0; ieaa < 16; ieaa++)
                             {
-                                eaChk &= datafileBin[endOfs] == 0x30;
+                                eaChk &= endOfs < datafileBin.Length && datafileBin[endOfs] == 0x30;
                                 endOfs++;
                             }
-                            if (eaChk && datafileBin[endOfs] == 0x1A)
+                            if (eaChk && endOfs < datafileBin.Length && datafileBin[endOfs] == 0x1A)
                             {
                                 endOfs++;
                                 return TapeFormat.TFM_MON;
                             }
                             endOfs += 0x1a;
                         }
+                        endOfs = Math.Min(endOfs, datafileBin.Length);
                         return TapeFormat.TFM_MON;
                     }
                     else
@@ -374,7 +376,7 @@ namespace NandemoPiGa2
                     break;
                 }
             }
-            if (datafileBin[oriOfs] == 0x3A)
+            if (oriOfs < datafileBin.Length - 3 && datafileBin[oriOfs] == 0x3A)
             {
                 int bufOfs = oriOfs + 4;
                 bool nmcheck = true;
@@ -388,7 +390,7 @@ namespace NandemoPiGa2
                 int iSLa = 0;
                 while (bufOfs < datafileBin.Length & nmcheck)
                 {
-                    if (datafileBin[bufOfs] == 0x3A && bufOfs < datafileBin.Length - 1)
+                    if (datafileBin[bufOfs] == 0x3A && bufOfs < datafileBin.Length - 1 && bufOfs < datafileBin.Length - 2 - datafileBin[bufOfs + 1])
                     {
                         bufOfs++;
                         int iLEN = datafileBin[bufOfs++];

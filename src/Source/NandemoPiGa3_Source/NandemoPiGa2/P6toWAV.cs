@@ -58,7 +58,7 @@ namespace NandemoPiGa2
                         if (MousePosX >= MouseAdr && MousePosX <= MouseAde)
                         {
                             WDIType WavDataType = DatWav[i].type;
-                            for (int j = i - 1 ; j > 0 && WavDataType == WDIType.WDI_SECONDWAV ; j--)
+                            for (int j = i - 1 ; j >= 0 && WavDataType == WDIType.WDI_SECONDWAV ; j--)
                             {
                                 //2次WAVデータであったら検出されるまでさかのぼる。
                                 WavDataType = DatWav[j].type;
