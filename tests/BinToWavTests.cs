@@ -96,6 +96,12 @@ namespace NandemoPiGa2.Tests
 				Assert.Equal(Joined().Take(78).Concat(new byte[2]), blocks[0]);
 				Assert.Equal(Bload(64), blocks[1]);
 				Assert.Equal(Raw, blocks[2]);
+
+				// ファイルより先の位置までは、ファイルの最後までとする
+				d.Type("textBoxD88", d.Write("e.bin", Raw));
+				d.Type("textBoxCustomDiv", "0,100");
+				d.Click("buttonConvert_Click");
+				Assert.Equal(Raw, Assert.Single(DecodeAll(d, "e")));
 			}
 		}
 

@@ -66,7 +66,7 @@ namespace NandemoPiGa2
 
                 if (forceDiv && cdhit < custom_divofs.Count)
                 {
-                    endadr = custom_divofs[cdhit].ofs;
+                    endadr = Math.Min(custom_divofs[cdhit].ofs, datafileBin.Length);
                 }
 
                 OutInfoText("■変換中：" + Path.GetFileName(wavfile) + "_" + string.Format("{0:d2}", seq) + ".wav");
