@@ -25,7 +25,7 @@ namespace NandemoPiGa2 {
 			this.labelWavStartCnt = new System.Windows.Forms.Label();
 			this.textBoxWavStartCnt = new System.Windows.Forms.TextBox();
 			this.textBoxWavInfoSmpRate = new System.Windows.Forms.TextBox();
-			this.label2 = new System.Windows.Forms.Label();
+			this.labelWavColError = new System.Windows.Forms.Label();
 			this.textBoxWavInfoBit = new System.Windows.Forms.TextBox();
 			this.labelWavColHeader = new System.Windows.Forms.Label();
 			this.textBoxWavInfoChannel = new System.Windows.Forms.TextBox();
@@ -211,7 +211,7 @@ namespace NandemoPiGa2 {
 			this.groupBoxWav.Controls.Add(this.labelWavStartCnt);
 			this.groupBoxWav.Controls.Add(this.textBoxWavStartCnt);
 			this.groupBoxWav.Controls.Add(this.textBoxWavInfoSmpRate);
-			this.groupBoxWav.Controls.Add(this.label2);
+			this.groupBoxWav.Controls.Add(this.labelWavColError);
 			this.groupBoxWav.Controls.Add(this.textBoxWavInfoBit);
 			this.groupBoxWav.Controls.Add(this.labelWavColHeader);
 			this.groupBoxWav.Controls.Add(this.textBoxWavInfoChannel);
@@ -348,18 +348,18 @@ namespace NandemoPiGa2 {
 			this.textBoxWavInfoSmpRate.Text = "44100";
 			this.textBoxWavInfoSmpRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
-			// label2
+			// labelWavColError
 			// 
-			this.label2.AutoSize = true;
-			this.label2.BackColor = System.Drawing.Color.Red;
-			this.label2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.label2.Font = new System.Drawing.Font("MS UI Gothic", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
-			this.label2.ForeColor = System.Drawing.Color.Black;
-			this.label2.Location = new System.Drawing.Point(496, 69);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(32, 13);
-			this.label2.TabIndex = 15;
-			this.label2.Text = "エラー";
+			this.labelWavColError.AutoSize = true;
+			this.labelWavColError.BackColor = System.Drawing.Color.Red;
+			this.labelWavColError.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.labelWavColError.Font = new System.Drawing.Font("MS UI Gothic", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
+			this.labelWavColError.ForeColor = System.Drawing.Color.Black;
+			this.labelWavColError.Location = new System.Drawing.Point(496, 69);
+			this.labelWavColError.Name = "labelWavColError";
+			this.labelWavColError.Size = new System.Drawing.Size(32, 13);
+			this.labelWavColError.TabIndex = 15;
+			this.labelWavColError.Text = "エラー";
 			// 
 			// textBoxWavInfoBit
 			// 
@@ -1559,7 +1559,7 @@ namespace NandemoPiGa2 {
 		private System.Windows.Forms.Label labelWavStartCnt;
 		private System.Windows.Forms.TextBox textBoxWavStartCnt;
 		private System.Windows.Forms.TextBox textBoxWavInfoSmpRate;
-		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Label labelWavColError;
 		private System.Windows.Forms.TextBox textBoxWavInfoBit;
 		private System.Windows.Forms.Label labelWavColHeader;
 		private System.Windows.Forms.TextBox textBoxWavInfoChannel;

@@ -397,7 +397,7 @@ namespace NandemoPiGa2
 			{
 				hScrollBarWavFile.Maximum = Math.Max(0, BinWav.Length - 1);
 			}
-			Color[] colors = { Color.White, Color.White, labelWavColHeader.BackColor, labelWavColStartBit.BackColor, labelWavColPi.BackColor, labelWavColGa.BackColor, labelWavColEndMark.BackColor, label2.BackColor };
+			Color[] colors = { Color.White, Color.White, labelWavColHeader.BackColor, labelWavColStartBit.BackColor, labelWavColPi.BackColor, labelWavColGa.BackColor, labelWavColEndMark.BackColor, labelWavColError.BackColor };
 			int w = WavBmp.Width;
 			int at = -1;
 			using (Graphics g = Graphics.FromImage(WavBmp))
