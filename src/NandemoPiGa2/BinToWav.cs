@@ -207,7 +207,7 @@ namespace NandemoPiGa2
                 }
             }
 
-            while (checkOfs < (int)datafileBin.Length)
+            while (checkOfs < datafileBin.Length)
             {
                 if (checkOfs < datafileBin.Length - 10 &&
                     datafileBin[checkOfs] == 0xD3 &&
@@ -553,8 +553,6 @@ namespace NandemoPiGa2
                 headrates = DefaultOpt.rate / nowBitRate;
             }
 
-            UInt32 uinttemp;
-
             uint datasize = (baudrate * (9 + DefaultOpt.sbit) * datalen);
             uint belt_e1s = (uint)(DefaultOpt.blank * nowBitRate);
             uint belt_e1f = (uint)(DefaultOpt.hmark * nowBitRate);
@@ -597,11 +595,10 @@ namespace NandemoPiGa2
             cmtfile.Add((byte)((sampleRate & 0x00FF0000) / 65536));
             cmtfile.Add((byte)((sampleRate & 0xFF000000) / 16777216));
 
-            uinttemp = sampleRate;
-            cmtfile.Add((byte)(uinttemp & 0x000000FF));
-            cmtfile.Add((byte)((uinttemp & 0x0000FF00) / 256));
-            cmtfile.Add((byte)((uinttemp & 0x00FF0000) / 65536));
-            cmtfile.Add((byte)((uinttemp & 0xFF000000) / 16777216));
+            cmtfile.Add((byte)(sampleRate & 0x000000FF));
+            cmtfile.Add((byte)((sampleRate & 0x0000FF00) / 256));
+            cmtfile.Add((byte)((sampleRate & 0x00FF0000) / 65536));
+            cmtfile.Add((byte)((sampleRate & 0xFF000000) / 16777216));
 
             ushorttemp = 1;
             cmtfile.Add((byte)(ushorttemp & 0x00FF));
@@ -630,11 +627,11 @@ namespace NandemoPiGa2
                 return false;
             }
 
-            for (int i = 0; i < (uint)belt_e1s; i++)
+            for (int i = 0; i < belt_e1s; i++)
             {
                 piga(-1, ref cmtfile, false);
             }
-            for (int i = 0; i < (uint)belt_e1f; i++)
+            for (int i = 0; i < belt_e1f; i++)
             {
                 piga(1, ref cmtfile, false);
             }
@@ -688,12 +685,12 @@ namespace NandemoPiGa2
             datawrite(cdivdata, ref cmtfile, basicdata, belt_e2f, belt_e2s);
             if (belt_e3s > 0)
             {
-                for (int i = 0; i < (uint)belt_e3s; i++)
+                for (int i = 0; i < belt_e3s; i++)
                 {
                     piga(1, ref cmtfile, false);
                 }
             }
-            for (int i = 0; i < (uint)belt_e2f; i++)
+            for (int i = 0; i < belt_e2f; i++)
             {
                 piga(-1, ref cmtfile, false);
             }

@@ -152,8 +152,8 @@ namespace NandemoPiGa2
 				chk = thisLen;
 				for (int j = 0; j < thisLen; j++)
 				{
-					chk += (byte)datafileBin[i + j];
-					wavBin.Add((byte)datafileBin[i + j]);
+					chk += datafileBin[i + j];
+					wavBin.Add(datafileBin[i + j]);
 				}
 				chk = (0 - chk) & 0xff;
 				wavBin.Add((byte)chk);
@@ -390,8 +390,7 @@ namespace NandemoPiGa2
 		}
 		private int convert_data()
 		{
-			int ret = wavmakemain(BINtoWAVList.ToArray());
-			return ret;
+			return wavmakemain(BINtoWAVList.ToArray());
 		}
 
 

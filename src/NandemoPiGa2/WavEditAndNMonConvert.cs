@@ -153,7 +153,7 @@ namespace NandemoPiGa2
             {
                 List<byte> WaveList = new List<byte>() { 0x52, 0x49, 0x46, 0x46 };
                 uint WavLength = (uint)BinWav.Length;
-                uint WavHeader = (uint)WavLength + 36;
+                uint WavHeader = WavLength + 36;
                 WaveList.Add((byte)((WavHeader >> 0) & 0xFF));
                 WaveList.Add((byte)((WavHeader >> 8) & 0xFF));
                 WaveList.Add((byte)((WavHeader >> 16) & 0xFF));
@@ -183,7 +183,7 @@ namespace NandemoPiGa2
                 WaveList.Add((byte)((Rate >> 8) & 0xFF));
                 WaveList.Add((byte)((Rate >> 16) & 0xFF));
                 WaveList.Add((byte)((Rate >> 24) & 0xFF));
-                WavHeader = (uint)Rate;
+                WavHeader = Rate;
                 WaveList.Add((byte)((WavHeader >> 0) & 0xFF));
                 WaveList.Add((byte)((WavHeader >> 8) & 0xFF));
                 WaveList.Add((byte)((WavHeader >> 16) & 0xFF));
