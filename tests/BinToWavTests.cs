@@ -41,7 +41,7 @@ namespace NandemoPiGa2.Tests
 		{
 			using (FormDriver d = new FormDriver())
 			{
-				d.Type("textBoxD88", d.Write("p.p6", FormDriver.Basic("HELLO1", 20)));
+				d.Type("textBoxBinFile", d.Write("p.p6", FormDriver.Basic("HELLO1", 20)));
 				Assert.StartsWith("0000 : D3 D3 D3", d.Text("richTextBoxBinBin"));
 				Assert.Contains("サイズ：48バイト", d.Text("textBoxBinBinInfo"));
 				Assert.Contains("BASIC（HELLO1）", d.Text("textBoxBinBinInfo"));
@@ -56,7 +56,7 @@ namespace NandemoPiGa2.Tests
 				string b = d.Write("b.bin", Raw);
 				string a = d.Write("a.p6", FormDriver.Basic("PARTA1", 4));
 				d.Drop(b, a);
-				Assert.Equal(Path.Combine(d.Dir, "a_b.bin"), d.Text("textBoxD88"));
+				Assert.Equal(Path.Combine(d.Dir, "a_b.bin"), d.Text("textBoxBinFile"));
 				Assert.Contains("サイズ：40バイト", d.Text("textBoxBinBinInfo"));
 				Assert.Equal(FormDriver.Basic("PARTA1", 4).Concat(Raw), d.Get<List<byte>>("BINtoWAVList"));
 			}
@@ -67,7 +67,7 @@ namespace NandemoPiGa2.Tests
 		{
 			using (FormDriver d = new FormDriver())
 			{
-				d.Type("textBoxD88", d.Write("j.bin", Joined()));
+				d.Type("textBoxBinFile", d.Write("j.bin", Joined()));
 				d.Click("buttonConvert_Click");
 				Assert.Contains("■変換中：j_03.wav（RAW DATA）", d.Text("textBoxBinBinInfo"));
 				List<byte[]> blocks = DecodeAll(d, "j");
@@ -85,7 +85,7 @@ namespace NandemoPiGa2.Tests
 			using (FormDriver d = new FormDriver())
 			{
 				int bloadEnd = FormDriver.Basic("PROG01", 50).Length + Bload(64).Length;
-				d.Type("textBoxD88", d.Write("c.bin", Joined()));
+				d.Type("textBoxBinFile", d.Write("c.bin", Joined()));
 				d.Check("radioButtonCustomDiv");
 				d.Click("textBoxCustomDiv_Click");
 				Assert.Equal("", d.Text("textBoxCustomDiv"));
@@ -98,7 +98,7 @@ namespace NandemoPiGa2.Tests
 				Assert.Equal(Raw, blocks[2]);
 
 				// ファイルより先の位置までは、ファイルの最後までとする
-				d.Type("textBoxD88", d.Write("e.bin", Raw));
+				d.Type("textBoxBinFile", d.Write("e.bin", Raw));
 				d.Type("textBoxCustomDiv", "0,100");
 				d.Click("buttonConvert_Click");
 				Assert.Equal(Raw, Assert.Single(DecodeAll(d, "e")));
@@ -111,14 +111,14 @@ namespace NandemoPiGa2.Tests
 			using (FormDriver d = new FormDriver())
 			{
 				byte[] data = Enumerable.Range(0, 20).Select(i => (byte)(i * 3)).ToArray();
-				d.Type("textBoxD88", d.Write("m.bin", data));
+				d.Type("textBoxBinFile", d.Write("m.bin", data));
 				d.Check("radioButtonModeNMon");
 				d.Type("textBoxBinWavNMonAdr", "C000");
 				d.Click("buttonConvert_Click");
 				Assert.Equal("600", d.Text("comboBoxBaud"));
 				d.Drop(Path.Combine(d.Dir, "m.wav"));
-				d.Type("comboBoxWavBinHz", "600");
-				d.Click("comboBoxWavBinHz_SelectedIndexChanged");
+				d.Type("comboBoxWavBinBaud", "600");
+				d.Click("comboBoxWavBinBaud_SelectedIndexChanged");
 				byte[] sum = { 0x40, (byte)(0 - 20 - data.Sum(b => b)) };
 				Assert.Equal(new byte[] { 0x3A, 0xC0, 0x00, sum[0], 0x3A, 20 }.Concat(data).Concat(new byte[] { sum[1], 0x3A, 0, 0 }), d.Decoded);
 			}

@@ -129,7 +129,7 @@ namespace NandemoPiGa2.Tests
 		// BASIC のテープイメージを WAV にして、WAV 側で読み込む
 		public string MakeWav(byte[] image, string name)
 		{
-			Type("textBoxD88", Write(name + ".p6", image));
+			Type("textBoxBinFile", Write(name + ".p6", image));
 			Check("radioButtonAll");
 			Click("buttonConvert_Click");
 			string wav = Path.Combine(Dir, name + ".wav");

@@ -23,7 +23,7 @@ namespace NandemoPiGa2.Tests
 				d.Type("comboBoxBaud", baud);
 				d.Type("comboBoxHz", rate);
 				d.Get<CheckBox>("checkBoxRev").Checked = rev;
-				d.Type("comboBoxWavBinHz", baud);
+				d.Type("comboBoxWavBinBaud", baud);
 				d.MakeWav(image, "rt");
 				Assert.Equal(image, d.Decoded);
 				Assert.DoesNotContain(d.Info, i => i.type >= STATUS.READERROR);
@@ -98,12 +98,12 @@ namespace NandemoPiGa2.Tests
 				Assert.Equal(0xFF - first, d.Get<byte[]>("BinWav")[0]);
 				Assert.Equal(image, d.Decoded);
 
-				d.Type("comboBoxWavBinHz", "300(B)");
-				d.Click("comboBoxWavBinHz_SelectedIndexChanged");
+				d.Type("comboBoxWavBinBaud", "300(B)");
+				d.Click("comboBoxWavBinBaud_SelectedIndexChanged");
 				Assert.Equal("ピー 600Hz × 2サイクル\nガー 300Hz × 1サイクル", d.Text("labelWavBinBaudText"));
 				Assert.NotEqual(image, d.Decoded);
-				d.Type("comboBoxWavBinHz", "1200");
-				d.Click("comboBoxWavBinHz_SelectedIndexChanged");
+				d.Type("comboBoxWavBinBaud", "1200");
+				d.Click("comboBoxWavBinBaud_SelectedIndexChanged");
 
 				d.Type("textBoxWavBinPiGaHz", "5000");
 				d.Click("textBoxWavBinPiGaHz_Leave");
@@ -123,7 +123,7 @@ namespace NandemoPiGa2.Tests
 			{
 				byte[] image = FormDriver.Basic("SAVE01", 30);
 				d.Check("radioButtonAuto");
-				d.Type("textBoxD88", d.Write("sv.p6", image));
+				d.Type("textBoxBinFile", d.Write("sv.p6", image));
 				d.Click("buttonConvert_Click");
 				d.Drop(Path.Combine(d.Dir, "sv_01.wav"));
 				byte[] all = image.Concat(new byte[2]).ToArray();

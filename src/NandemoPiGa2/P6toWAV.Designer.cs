@@ -44,7 +44,7 @@ namespace NandemoPiGa2 {
 			this.labelWavBinBaudText = new System.Windows.Forms.Label();
 			this.label7 = new System.Windows.Forms.Label();
 			this.label6 = new System.Windows.Forms.Label();
-			this.comboBoxWavBinHz = new System.Windows.Forms.ComboBox();
+			this.comboBoxWavBinBaud = new System.Windows.Forms.ComboBox();
 			this.richTextBoxWavBin = new System.Windows.Forms.RichTextBox();
 			this.buttonWavRevChange = new System.Windows.Forms.Button();
 			this.buttonWavToWav = new System.Windows.Forms.Button();
@@ -71,7 +71,7 @@ namespace NandemoPiGa2 {
 			this.radioButtonCustomDiv = new System.Windows.Forms.RadioButton();
 			this.radioButtonHI = new System.Windows.Forms.RadioButton();
 			this.radioButtonLOW = new System.Windows.Forms.RadioButton();
-			this.textBoxD88 = new System.Windows.Forms.TextBox();
+			this.textBoxBinFile = new System.Windows.Forms.TextBox();
 			this.labelSrc = new System.Windows.Forms.Label();
 			this.buttonSrcOpen = new System.Windows.Forms.Button();
 			this.buttonConvert = new System.Windows.Forms.Button();
@@ -486,7 +486,7 @@ namespace NandemoPiGa2 {
 			this.groupBoxWavOut.Controls.Add(this.labelWavBinBaudText);
 			this.groupBoxWavOut.Controls.Add(this.label7);
 			this.groupBoxWavOut.Controls.Add(this.label6);
-			this.groupBoxWavOut.Controls.Add(this.comboBoxWavBinHz);
+			this.groupBoxWavOut.Controls.Add(this.comboBoxWavBinBaud);
 			this.groupBoxWavOut.Controls.Add(this.richTextBoxWavBin);
 			this.groupBoxWavOut.Controls.Add(this.buttonWavRevChange);
 			this.groupBoxWavOut.Controls.Add(this.buttonWavToWav);
@@ -579,14 +579,14 @@ namespace NandemoPiGa2 {
 			this.label6.TabIndex = 4;
 			this.label6.Text = "ボーで解析";
 			// 
-			// comboBoxWavBinHz
+			// comboBoxWavBinBaud
 			// 
-			this.comboBoxWavBinHz.BackColor = System.Drawing.Color.White;
-			this.comboBoxWavBinHz.DisplayMember = "0";
-			this.comboBoxWavBinHz.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.comboBoxWavBinHz.FormatString = "N0";
-			this.comboBoxWavBinHz.FormattingEnabled = true;
-			this.comboBoxWavBinHz.Items.AddRange(new object[] {
+			this.comboBoxWavBinBaud.BackColor = System.Drawing.Color.White;
+			this.comboBoxWavBinBaud.DisplayMember = "0";
+			this.comboBoxWavBinBaud.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.comboBoxWavBinBaud.FormatString = "N0";
+			this.comboBoxWavBinBaud.FormattingEnabled = true;
+			this.comboBoxWavBinBaud.Items.AddRange(new object[] {
             "300(B)",
             "300",
             "600(B)",
@@ -595,12 +595,12 @@ namespace NandemoPiGa2 {
             "2400",
             "4800",
             "9600"});
-			this.comboBoxWavBinHz.Location = new System.Drawing.Point(66, 48);
-			this.comboBoxWavBinHz.Name = "comboBoxWavBinHz";
-			this.comboBoxWavBinHz.Size = new System.Drawing.Size(58, 20);
-			this.comboBoxWavBinHz.TabIndex = 3;
-			this.comboBoxWavBinHz.Text = "1200";
-			this.comboBoxWavBinHz.SelectedIndexChanged += new System.EventHandler(this.comboBoxWavBinHz_SelectedIndexChanged);
+			this.comboBoxWavBinBaud.Location = new System.Drawing.Point(66, 48);
+			this.comboBoxWavBinBaud.Name = "comboBoxWavBinBaud";
+			this.comboBoxWavBinBaud.Size = new System.Drawing.Size(58, 20);
+			this.comboBoxWavBinBaud.TabIndex = 3;
+			this.comboBoxWavBinBaud.Text = "1200";
+			this.comboBoxWavBinBaud.SelectedIndexChanged += new System.EventHandler(this.comboBoxWavBinBaud_SelectedIndexChanged);
 			// 
 			// richTextBoxWavBin
 			// 
@@ -898,13 +898,13 @@ namespace NandemoPiGa2 {
 			this.radioButtonLOW.UseVisualStyleBackColor = true;
 			this.radioButtonLOW.CheckedChanged += new System.EventHandler(this.radioButtonHILO_CheckedChanged);
 			// 
-			// textBoxD88
+			// textBoxBinFile
 			// 
-			this.textBoxD88.Location = new System.Drawing.Point(9, 65);
-			this.textBoxD88.Name = "textBoxD88";
-			this.textBoxD88.Size = new System.Drawing.Size(437, 19);
-			this.textBoxD88.TabIndex = 3;
-			this.textBoxD88.TextChanged += new System.EventHandler(this.textBoxD88_TextChanged);
+			this.textBoxBinFile.Location = new System.Drawing.Point(9, 65);
+			this.textBoxBinFile.Name = "textBoxBinFile";
+			this.textBoxBinFile.Size = new System.Drawing.Size(437, 19);
+			this.textBoxBinFile.TabIndex = 3;
+			this.textBoxBinFile.TextChanged += new System.EventHandler(this.textBoxBinFile_TextChanged);
 			// 
 			// labelSrc
 			// 
@@ -1425,7 +1425,7 @@ namespace NandemoPiGa2 {
 			this.groupBoxSrcWindow.Controls.Add(this.buttonPlay);
 			this.groupBoxSrcWindow.Controls.Add(this.buttonSrcOpen);
 			this.groupBoxSrcWindow.Controls.Add(this.labelSrc);
-			this.groupBoxSrcWindow.Controls.Add(this.textBoxD88);
+			this.groupBoxSrcWindow.Controls.Add(this.textBoxBinFile);
 			this.groupBoxSrcWindow.Controls.Add(this.richTextBoxBinBin);
 			this.groupBoxSrcWindow.Location = new System.Drawing.Point(12, 8);
 			this.groupBoxSrcWindow.Name = "groupBoxSrcWindow";
@@ -1578,7 +1578,7 @@ namespace NandemoPiGa2 {
 		private System.Windows.Forms.Label labelWavBinBaudText;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Label label6;
-		private System.Windows.Forms.ComboBox comboBoxWavBinHz;
+		private System.Windows.Forms.ComboBox comboBoxWavBinBaud;
 		private System.Windows.Forms.RichTextBox richTextBoxWavBin;
 		private System.Windows.Forms.Button buttonWavRevChange;
 		private System.Windows.Forms.Button buttonWavToWav;
@@ -1605,7 +1605,7 @@ namespace NandemoPiGa2 {
 		private System.Windows.Forms.RadioButton radioButtonCustomDiv;
 		private System.Windows.Forms.RadioButton radioButtonHI;
 		private System.Windows.Forms.RadioButton radioButtonLOW;
-		private System.Windows.Forms.TextBox textBoxD88;
+		private System.Windows.Forms.TextBox textBoxBinFile;
 		private System.Windows.Forms.Label labelSrc;
 		private System.Windows.Forms.Button buttonSrcOpen;
 		private System.Windows.Forms.Button buttonConvert;

@@ -91,7 +91,7 @@ namespace NandemoPiGa2
 			Application.DoEvents();
 
 			int ret = 0;
-			string wavfile_base = Path.GetDirectoryName(textBoxD88.Text) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(textBoxD88.Text);
+			string wavfile_base = Path.GetDirectoryName(textBoxBinFile.Text) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(textBoxBinFile.Text);
 			string strOption = textBoxCustomDiv.Text;
 
 
@@ -184,17 +184,17 @@ namespace NandemoPiGa2
 		private void buttonSrcOpen_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog ofd = new OpenFileDialog();
-			if (textBoxD88.Text != "")
+			if (textBoxBinFile.Text != "")
 			{
-				ofd.InitialDirectory = Path.GetDirectoryName(textBoxD88.Text);
-				ofd.FileName = Path.GetFileName(textBoxD88.Text);
+				ofd.InitialDirectory = Path.GetDirectoryName(textBoxBinFile.Text);
+				ofd.FileName = Path.GetFileName(textBoxBinFile.Text);
 			}
 			ofd.Multiselect = false;
 			ofd.Title = "ソースファイルの選択";
 			ofd.Filter = "テープイメージファイル(*.bin;*.p6;*.cas)|*.bin;*.p6;*.cas|すべてのファイル(*.*)|*.*";
 			if (ofd.ShowDialog() == DialogResult.OK)
 			{
-				textBoxD88.Text = ofd.FileName;
+				textBoxBinFile.Text = ofd.FileName;
 			}
 		}
 
@@ -267,11 +267,11 @@ namespace NandemoPiGa2
 
 				if (sBinArry.Count == 1)
 				{
-					textBoxD88.Text = sBinArry[0];
+					textBoxBinFile.Text = sBinArry[0];
 				}
 				else
 				{
-					textBoxD88.Text = Path.GetDirectoryName(sBinArry[0]) + Path.DirectorySeparatorChar + sFileBase + ".bin";
+					textBoxBinFile.Text = Path.GetDirectoryName(sBinArry[0]) + Path.DirectorySeparatorChar + sFileBase + ".bin";
 				}
 			}
 
@@ -330,10 +330,10 @@ namespace NandemoPiGa2
 		private void buttonPlay_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog ofd = new OpenFileDialog();
-			if (textBoxD88.Text != "")
+			if (textBoxBinFile.Text != "")
 			{
-				ofd.InitialDirectory = Path.GetDirectoryName(textBoxD88.Text);
-				ofd.FileName = Path.GetFileName(textBoxD88.Text);
+				ofd.InitialDirectory = Path.GetDirectoryName(textBoxBinFile.Text);
+				ofd.FileName = Path.GetFileName(textBoxBinFile.Text);
 			}
 			ofd.Multiselect = false;
 			ofd.Title = "WAVファイルの選択";
@@ -444,14 +444,14 @@ namespace NandemoPiGa2
 			}
 		}
 
-		/* D88ファイル名テキストボックス内容変化 */
-		private void textBoxD88_TextChanged(object sender, EventArgs e)
+		/* バイナリーファイル名テキストボックス内容変化 */
+		private void textBoxBinFile_TextChanged(object sender, EventArgs e)
 		{
-			String fileName = textBoxD88.Text;
+			String fileName = textBoxBinFile.Text;
 			if (System.IO.File.Exists(fileName) == true)
 			{
 				BINtoWAVList.Clear();
-				BINtoWAVList.AddRange(File.ReadAllBytes(textBoxD88.Text));
+				BINtoWAVList.AddRange(File.ReadAllBytes(textBoxBinFile.Text));
 
 				textBoxBinBinInfo.Text = "";
 				PreviewBin(BINtoWAVList.ToArray(), richTextBoxBinBin, textBoxBinBinInfo);

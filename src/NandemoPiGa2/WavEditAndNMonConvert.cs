@@ -238,8 +238,8 @@ namespace NandemoPiGa2
                     MessageBox.Show("読み込まれているファイルはN-BASICマシン語フォーマットではありません", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                sfd.InitialDirectory = Path.GetDirectoryName(textBoxD88.Text);
-                sfd.FileName = Path.GetFileNameWithoutExtension(textBoxD88.Text) + "_raw" + OutputFile_Ext;
+                sfd.InitialDirectory = Path.GetDirectoryName(textBoxBinFile.Text);
+                sfd.FileName = Path.GetFileNameWithoutExtension(textBoxBinFile.Text) + "_raw" + OutputFile_Ext;
                 sfd.Title = "N-BASICマシン語モニタ形式をバイナリーデータ" + "に変換します";
                 sfd.Filter = "すべてのファイル(*.*)|*.*|バイナリーファイル(*" + OutputFile_Ext + ")|*" + OutputFile_Ext;
                 DialogResult result = sfd.ShowDialog();
@@ -272,8 +272,8 @@ namespace NandemoPiGa2
                     MessageBox.Show("読み込まれているファイルはすでにN-BASICマシン語フォーマットのようです", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                sfd.InitialDirectory = Path.GetDirectoryName(textBoxD88.Text);
-                sfd.FileName = Path.GetFileNameWithoutExtension(textBoxD88.Text) + "_nmon" + OutputFile_Ext;
+                sfd.InitialDirectory = Path.GetDirectoryName(textBoxBinFile.Text);
+                sfd.FileName = Path.GetFileNameWithoutExtension(textBoxBinFile.Text) + "_nmon" + OutputFile_Ext;
                 sfd.Title = "バイナリーデータをN-BASICマシン語モニタ形式に変換します";
                 sfd.Filter = "すべてのファイル(*.*)|*.*|バイナリーファイル(*" + OutputFile_Ext + ")|*" + OutputFile_Ext;
                 DialogResult result = sfd.ShowDialog();

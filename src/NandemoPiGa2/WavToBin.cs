@@ -150,7 +150,7 @@ namespace NandemoPiGa2
 		// 解析するセルのボーと、１ビットあたりのセル数
 		private int WavBaud(out int rep)
 		{
-			string s = comboBoxWavBinHz.Text;
+			string s = comboBoxWavBinBaud.Text;
 			int baud;
 			if (!int.TryParse(s.Replace("(B)", ""), out baud) || baud <= 0)
 			{
@@ -507,7 +507,7 @@ namespace NandemoPiGa2
 			}
 		}
 
-		private void comboBoxWavBinHz_SelectedIndexChanged(object sender, EventArgs e)
+		private void comboBoxWavBinBaud_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			int rep;
 			int cell = WavBaud(out rep);
